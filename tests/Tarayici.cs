@@ -72,6 +72,12 @@ namespace ZiyaretciDefterim.Tests
                 ("DeftereYaz1$mesaj", mesaj), ("DeftereYaz1$btnGonder", "Gönder"));
         }
 
+        public void OturumAc(string kullanici = "yonetici", string parola = "defter123")
+        {
+            Git("Login.aspx");
+            Gonder(("txtUSER", kullanici), ("txtPSW", parola), ("btnOturumAc", "Oturum Aç"));
+        }
+
         public static string Yeni() => Guid.NewGuid().ToString("N").Substring(0, 10);
     }
 
