@@ -73,6 +73,30 @@ namespace ZiyaretciDefterim.Tests
         }
 
         [Fact]
+        public void TopluMailGonder_SendsOneMailToEveryDistinctAddressInBcc()
+        {
+            string etiket = Tarayici.Yeni();
+            new Tarayici().DeftereYaz("mail " + etiket, "A." + etiket + "@ornek.com", "ankara", "merhaba");
+            new Tarayici().DeftereYaz("mail " + etiket, "a." + etiket + "@ORNEK.com", "ankara", "merhaba");
+            new Tarayici().DeftereYaz("mail " + etiket, "b." + etiket + "@ornek.com", "ankara", "merhaba");
+            string adresler = Veritabani.Sorgu("SELECT COUNT(DISTINCT eposta) FROM Defter");
+            var t = new Tarayici();
+            t.OturumAc();
+
+            t.Git("Admin/TopluMailGonder.aspx");
+            t.Gonder(("txtKonu", "Duyuru " + etiket), ("txtMesaj", "birinci satır\nikinci satır"), ("btnGonder", "Gönder"));
+
+            Assert.Equal("E-Posta mesajınız, " + adresler + " adet mail adresine gönderildi...", t.Metin("lblEmailSonuc"));
+            string mail = Directory.GetFiles(Path.Combine(Veritabani.Kok, ".run", "mail", "new"))
+                .Select(File.ReadAllText).Single(m => m.Contains("Subject: Duyuru " + etiket));
+            string alicilar = Regex.Match(mail, "X-RcptTo: (.*)").Groups[1].Value;
+            Assert.Equal(2, alicilar.Split(", ").Count(a => a.Contains(etiket)));
+            Assert.Contains("Content-Type: text/html", mail);
+            string govde = Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(mail.IndexOf("\n\n") + 2)));
+            Assert.StartsWith("birinci satır<br />ikinci satır", govde);
+        }
+
+        [Fact]
         public void LoggingOut_ClosesAdminAgain()
         {
             var t = new Tarayici();
