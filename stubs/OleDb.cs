@@ -1,6 +1,6 @@
 // Stand-in for System.Data.OleDb, which Mono leaves unimplemented ("OleDb is not implemented").
 // It is compiled into the site's assembly, where it wins over the framework's types, and web.config
-// registers OleDbFactory as the System.Data.OleDb provider for asp:SqlDataSource. Only the members
+// registers OleDbFactory for asp:SqlDataSource as the provider ZiyaretciDefterim.OleDb. Only the members
 // that the site calls are here; the real work goes to SQLite through Mono.Data.Sqlite. Parameters
 // are bound by position, as OLE DB binds them: their names, in the SQL and in AddWithValue, are not
 // matched.

@@ -45,7 +45,7 @@ namespace ZiyaretciDefterim.Tests
         }
 
         /// <summary>Clicks a link that posts back through __doPostBack, as a LinkButton or a pager link does.</summary>
-        public void Tikla(string kontrol) => Gonder(("__EVENTTARGET", kontrol), ("__EVENTARGUMENT", ""));
+        public void Tikla(string kontrol) => Gonder(("__EVENTTARGET", kontrol));
 
         /// <summary>The text of the element with this id, as the page shows it.</summary>
         public string Metin(string id) =>
