@@ -72,10 +72,13 @@ namespace ZiyaretciDefterim.Tests
                 ("DeftereYaz1$mesaj", mesaj), ("DeftereYaz1$btnGonder", "Gönder"));
         }
 
-        public void OturumAc(string kullanici = "yonetici", string parola = "defter123")
+        /// <summary>Fills in the login form of the current page (Login.aspx) as the administrator.</summary>
+        public void GirisYap(string parola) => Gonder(("txtUSER", "yonetici"), ("txtPSW", parola), ("btnOturumAc", "Oturum Aç"));
+
+        public void OturumAc()
         {
             Git("Login.aspx");
-            Gonder(("txtUSER", kullanici), ("txtPSW", parola), ("btnOturumAc", "Oturum Aç"));
+            GirisYap("defter123");
         }
 
         public static string Yeni() => Guid.NewGuid().ToString("N").Substring(0, 10);

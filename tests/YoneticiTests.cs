@@ -25,9 +25,9 @@ namespace ZiyaretciDefterim.Tests
 
             t.Git("Admin/TumKayitlar.aspx");
             Assert.StartsWith(Giris, t.Adres);
-            t.Gonder(("txtUSER", "yonetici"), ("txtPSW", "yanlis"), ("btnOturumAc", "Oturum Aç"));
+            t.GirisYap("yanlis");
             Assert.Equal("Yönetici kullanıcı adı ve/veya parolası hatalı, giriş onaylanmadı!", t.Metin("lblHata"));
-            t.Gonder(("txtUSER", "yonetici"), ("txtPSW", "defter123"), ("btnOturumAc", "Oturum Aç"));
+            t.GirisYap("defter123");
             Assert.Equal(Tarayici.Site + "Admin/TumKayitlar.aspx", t.Adres);
         }
 
