@@ -57,10 +57,10 @@ namespace ZiyaretciDefterim
                     lblMesaj.Text = "Bilgiler zaten kaydedildi, teşekkürler.";
                 }
             }
-            catch (Exception Ex)
+            catch (Exception)
             {
 
-                lblMesaj.Text = "Bir hata oluştu Hata: <br />" + Ex;
+                lblMesaj.Text = "Bir hata oluştu, veriler kaydedilemedi.";
             }
             veriyolu.Close();
             veriyolu.Dispose();

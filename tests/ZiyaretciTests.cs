@@ -61,5 +61,16 @@ namespace ZiyaretciDefterim.Tests
             Assert.Equal("Bilgiler zaten kaydedildi, teşekkürler.", t.Metin("DeftereYaz1_lblMesaj"));
             Assert.Equal("1", Veritabani.Sorgu($"SELECT COUNT(*) FROM Defter WHERE yazan LIKE '% {etiket}'"));
         }
+
+        [Fact]
+        public void AnEntryTheDatabaseRefuses_IsReportedWithoutTheErrorsDetails()
+        {
+            var t = new Tarayici();
+            Veritabani.Sorgu("CREATE TRIGGER Reddet BEFORE INSERT ON Defter BEGIN SELECT RAISE(ABORT, 'reddedildi'); END");
+            try { t.DeftereYaz("yazar " + Tarayici.Yeni(), "okur@ornek.com", "ankara", "merhaba"); }
+            finally { Veritabani.Sorgu("DROP TRIGGER Reddet"); }
+
+            Assert.Equal("Bir hata oluştu, veriler kaydedilemedi.", t.Metin("DeftereYaz1_lblMesaj"));
+        }
     }
 }

@@ -66,7 +66,9 @@ namespace ZiyaretciDefterim.Admin
                     smtp.Port = 25;
                     smtp.UseDefaultCredentials = false;
                     smtp.Credentials = new System.Net.NetworkCredential(email_adresiniz, sifre);
-                    smtp.Send(oMail);
+                    using (oMail)
+                    using (smtp)
+                        smtp.Send(oMail);
                     System.Threading.Thread.Sleep(1000);
                     lblEmailSonuc.Text = "E-Posta mesajınız, " + kacAdetAlici + " adet mail adresine gönderildi...";
                 }

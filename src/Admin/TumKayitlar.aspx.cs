@@ -76,8 +76,11 @@ namespace ZiyaretciDefterim.Admin
             {
                 lblAraHata.Text = "Lütfen Bir Sayı Girin !";
             }
-            VeriyoluBaglan.Close();
-            VeriyoluBaglan.Dispose();
+            finally
+            {
+                VeriyoluBaglan.Close();
+                VeriyoluBaglan.Dispose();
+            }
         }
 
         public string onaydurum(string onay)
