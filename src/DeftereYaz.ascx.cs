@@ -20,7 +20,7 @@ namespace ZiyaretciDefterim
         {
 
             // The sender's address is stored with each entry as it was seen by the server.
-            string ipAdresi = Request.ServerVariables["REMOTE_ADDR"].ToString();
+            string ipAdresi = Request.ServerVariables["REMOTE_ADDR"];
             OleDbConnection veriyolu = new System.Data.OleDb.OleDbConnection(WebConfigurationManager.ConnectionStrings["BaglantiYolu"].ConnectionString);
             try
             {
@@ -33,7 +33,7 @@ namespace ZiyaretciDefterim
                 Komut.Parameters.AddWithValue("@e-posta", eposta.Text.ToLower());
                 Komut.Parameters.AddWithValue("@sehir", sehir.Text.ToLower());
                 Komut.Parameters.AddWithValue("@mesaj", mesaj.Text.ToLower());
-                Komut.Parameters.AddWithValue("@ip", ipAdresi).ToString();
+                Komut.Parameters.AddWithValue("@ip", ipAdresi);
                 veriyolu.Open();
 
                 DateTime SuankiZaman = System.DateTime.Now;

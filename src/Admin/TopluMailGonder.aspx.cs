@@ -44,7 +44,7 @@ namespace ZiyaretciDefterim.Admin
                     MailMessage oMail = new MailMessage();
                     SmtpClient smtp = new SmtpClient();
 
-                    oMail.Body = Mesaj.ToString();
+                    oMail.Body = Mesaj;
                     oMail.IsBodyHtml = true;
                     oMail.Subject = txtKonu.Text;
                     int kacAdetAlici = 0;
