@@ -30,7 +30,7 @@ namespace ZiyaretciDefterim
                 // Every field is lower-cased before storage, so the listings never show original
                 // capitals.
                 Komut.Parameters.AddWithValue("@yazan", yazan.Text.ToLower());
-                Komut.Parameters.AddWithValue("@e-posta", eposta.Text.ToLower());
+                Komut.Parameters.AddWithValue("@eposta", eposta.Text.ToLower());
                 Komut.Parameters.AddWithValue("@sehir", sehir.Text.ToLower());
                 Komut.Parameters.AddWithValue("@mesaj", mesaj.Text.ToLower());
                 Komut.Parameters.AddWithValue("@ip", ipAdresi);
